@@ -27,6 +27,7 @@ namespace TicTacToe
                 frm.Opacity = i;
                 Thread.Sleep(25);
             }
+            frm.Opacity = opacity;
         }
 
         public static void FadeOut(Form frm, bool close = true, double opacity = 0) //Gestisce animazione di Chiusura Finestro
@@ -37,6 +38,7 @@ namespace TicTacToe
                 frm.Opacity = i;
                 Thread.Sleep(25);
             }
+            frm.Opacity = opacity;
             if (close)
                 frm.Close();
 

@@ -25,9 +25,9 @@ namespace TicTacToe
             Form frm = ShownForm();
             frm.Opacity = 0;
             Common.FadeIn(frm);
-            Assert.True(frm.Opacity > 0.99);
+            Assert.Equal(1, frm.Opacity);
             Common.FadeOut(frm, false);
-            Assert.True(frm.Opacity < 0.2);
+            Assert.Equal(0, frm.Opacity);
             Assert.False(frm.IsDisposed);
             Common.FadeOut(frm);
             Assert.True(frm.IsDisposed);
